@@ -24,7 +24,7 @@ namespace language_changer
         {
             // A relative path resolves against the current directory when the object is built, not
             // when the file is used.
-            fullpath = new FileInfo(pathforini ?? executable + ".ini").FullName.ToString();
+            fullpath = new FileInfo(pathforini ?? executable + ".ini").FullName;
         }
 
 		// for reading from .ini
